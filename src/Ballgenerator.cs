@@ -2,6 +2,11 @@ using UnityEngine;
 
 public partial class Ballgenerator : MonoBehaviour
 {
+	public GameObject ballPrefab;
+	public GameObject camera;
+	public float force;
+	float cdTime;
+
 	public Ballgenerator ()
 	{
 		force = 1000;

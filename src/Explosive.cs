@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class Explosive : MonoBehaviour
 {
+	public float power;
+
 	public Explosive ()
 	{
 		power = 1000.0f;

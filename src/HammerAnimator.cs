@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class HammerAnimator : MonoBehaviour
 {
+	public float rotateSpeed;
+
 	public HammerAnimator ()
 	{
 		rotateSpeed = 300.0f;

@@ -2,6 +2,7 @@ using UnityEngine;
 
 public partial class LevelGenerator : MonoBehaviour
 {
+	public Transform gatePrefab;
 
 	// Use this for initialization
 	void Start ()
