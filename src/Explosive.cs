@@ -20,7 +20,7 @@ public partial class Explosive : MonoBehaviour
 			targetRigidbody.AddForce (dir * power);
 		}
 	}
-	void OnTriggerstay (Collider other)
+	void OnTriggerStay (Collider other)
 	{
 	}
 	void OnTriggerExit(Collider other)
