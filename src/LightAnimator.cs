@@ -2,11 +2,6 @@ using UnityEngine;
 
 public class LightAnimator : MonoBehaviour
 {
-	public LightAnimator ()
-	{
-
-	}
-
 	void Update ()
 	{
 		float time = Time.time;
